@@ -27,9 +27,9 @@ namespace WpfApplication1
             ObservableCollection<Customer> customerCollection = new ObservableCollection<Customer>();
             ObservableCollection<Order> orderCollection = new ObservableCollection<Order>();
 
-            for (int po = 0; po < 10; po++)
+            for (int i = 0; i < 10; i++)
             {
-                orderCollection.Add(new Order { Number = po, Details = "Order" + po });
+                orderCollection.Add(new Order { Number = i, Details = "Order" + i });
             }
 
             for (int i = 0; i < 100; i++)
